@@ -1,0 +1,67 @@
+using UnityEngine;
+[System.Serializable]
+public class facebook : UnityEngine.MonoBehaviour
+{
+	[System.NonSerialized]
+	public static float y;
+	[System.NonSerialized]
+	public static string AppId="YOUR_FACEBOOK_APP_ID";
+	[System.NonSerialized]
+	public static string Link="https://play.google.com/store/apps/details?id=com.example.runnergame";
+	[System.NonSerialized]
+	public static string ImageLink="https://images.example/share.png";
+	[System.NonSerialized]
+	public static string Name="T-rex Run 2";
+	[System.NonSerialized]
+	public static string Caption=" ";
+	/// <summary>
+	/// Built once, from ScoreNew.t as it was when the class first loaded; OnMouseDown rebuilds it
+	/// before each share.
+	/// </summary>
+	[System.NonSerialized]
+	public static string Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey i have scored ", ScoreNew.t), " in T-rex Run 2.Click here to get it on your andoid.");
+	/// <summary>
+	/// The feed dialog URL is assembled from the fields above.
+	/// </summary>
+	[System.NonSerialized]
+	public static string shareUrl=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+
+    public override void Start()
+    {
+
+    }
+
+    public override void Update()
+    {
+
+    }
+
+    public override void OnMouseDown()
+    {
+        iTween.PunchScale(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f));
+        // In the game scenes the share text uses the current score; elsewhere it uses the saved
+        // "high" value.
+        if(Application.loadedLevelName=="game" || Application.loadedLevelName=="game2"){
+        facebook.Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey i have scored ", ScoreNew.t), " in T-rex Run 2.Click here to get it on your andoid.");
+		
+		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+
+			// The result of Replace is not assigned, so the URL opens with its spaces untouched.
+			facebook.shareUrl.Replace(" ", "%20%");
+			
+		Application.OpenURL(facebook.shareUrl);
+		}
+		else
+		{
+			// Outside the game scenes the text uses the saved "high" value.
+			facebook.Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey my highscore is ", PlayerPrefs.GetInt("high")), " in T-rex Run 2.Click here to get it on your andoid.");
+		
+		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+
+			facebook.shareUrl.Replace(" ", "%20%");
+			
+		Application.OpenURL(facebook.shareUrl);
+		}
+    }
+
+}

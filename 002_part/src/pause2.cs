@@ -1,0 +1,51 @@
+using UnityEngine;
+[System.Serializable]
+public class pause2 : UnityEngine.MonoBehaviour
+{
+	[System.NonSerialized]
+	public static int pause=1;
+
+    /// <summary>
+    /// Both the static constructor and Start reset pause to 0, so the initializer of 1 never lasts.
+    /// </summary>
+    static pause2()
+    {
+        pause = 0;
+    }
+
+    public override void Start()
+    {
+        pause = 0;
+        UnityEngine.Vector3 ownPos = this.transform.position;
+        {
+            int hiddenY = 10;
+            Vector3 newPos = ownPos;
+
+            newPos.y = hiddenY;
+            transform.position = newPos;
+        }
+
+    }
+
+    public override void OnMouseDown()
+    {
+        // Resuming needs time stopped and the run not over; ScoreNew.live is 1 after the last
+        // life.
+        if (Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.live != 1)
+        {
+
+
+            pause = 1;
+
+            UnityEngine.Vector3 ownPos = this.transform.position;
+            {
+                int hiddenY = 10;
+                Vector3 newPos = ownPos;
+
+                newPos.y = hiddenY;
+                transform.position = newPos;
+            }
+        }
+    }
+
+}
