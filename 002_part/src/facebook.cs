@@ -46,8 +46,8 @@ public class facebook : UnityEngine.MonoBehaviour
 		
 		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
 
-			// The result of Replace is not assigned, so the URL opens with its spaces untouched.
-			facebook.shareUrl.Replace(" ", "%20%");
+			// Spaces are encoded as %20 before the URL opens.
+			facebook.shareUrl = facebook.shareUrl.Replace(" ", "%20");
 			
 		Application.OpenURL(facebook.shareUrl);
 		}
@@ -58,7 +58,7 @@ public class facebook : UnityEngine.MonoBehaviour
 		
 		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
 
-			facebook.shareUrl.Replace(" ", "%20%");
+			facebook.shareUrl = facebook.shareUrl.Replace(" ", "%20");
 			
 		Application.OpenURL(facebook.shareUrl);
 		}

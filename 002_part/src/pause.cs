@@ -35,6 +35,23 @@ public class pause : UnityEngine.MonoBehaviour
         }
     }
 
+    public override void Update()
+    {
+        // A resume request from pause2 is taken once: time runs again and the button comes back.
+        if (pause2.pause == 1)
+        {
+            pause2.pause = 0;
+            Time.timeScale = 1;
+            UnityEngine.Vector3 ownPos = this.transform.position;
+            {
+                float shownY = 4.82f;
+                Vector3 newPos = ownPos;
+                newPos.y = shownY;
+                transform.position = newPos;
+            }
+        }
+    }
+
     public override void OnMouseDown()
     {
         // Pausing is only possible while time runs; c tells other scripts a pause was asked for,

@@ -27,6 +27,24 @@ public class pause2 : UnityEngine.MonoBehaviour
 
     }
 
+    public override void Update()
+    {
+        // A pause request from pause is taken once: time stops and this button comes on screen at
+        // the pause button's height.
+        if (global::pause.c == 1)
+        {
+            global::pause.c = 0;
+            Time.timeScale = 0;
+            UnityEngine.Vector3 ownPos = this.transform.position;
+            {
+                float shownY = 4.82f;
+                Vector3 newPos = ownPos;
+                newPos.y = shownY;
+                transform.position = newPos;
+            }
+        }
+    }
+
     public override void OnMouseDown()
     {
         // Resuming needs time stopped and the run not over; ScoreNew.live is 1 after the last

@@ -99,12 +99,12 @@ public class score : UnityEngine.MonoBehaviour
 
         if (score.life < 0)
         {
-            // The update counter makes the score bank into "coin" only once, even though OnGUI
+            // The update counter makes the score bank into "coins" only once, even though OnGUI
             // runs many times per frame.
             if (update == 0)
             {
                 update = update + 1;
-                PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score.b);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + score.b);
             }
 
 
