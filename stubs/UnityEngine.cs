@@ -84,11 +84,6 @@ namespace UnityEngine
             return components.Find(type.IsInstanceOfType);
         }
 
-        public Component GetComponent(string type)
-        {
-            return components.Find(c => c.GetType().Name == type);
-        }
-
         public T GetComponent<T>() where T : Component
         {
             return (T)GetComponent(typeof(T));
@@ -133,7 +128,7 @@ namespace UnityEngine
 
         public Component GetComponent(string type)
         {
-            return gameObject.GetComponent(type);
+            return gameObject.components.Find(c => c.GetType().Name == type);
         }
 
         public T GetComponent<T>() where T : Component

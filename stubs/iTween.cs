@@ -64,7 +64,7 @@ public class iTween : MonoBehaviour
     {
         float delay = Get("delay", 0);
         float time = Get("time", 1);
-        if (elapsed < delay && elapsed + Time.deltaTime >= delay)
+        if (elapsed <= delay && elapsed + Time.deltaTime >= delay)
             from = transform.position;
         elapsed += Time.deltaTime;
         if (elapsed < delay)

@@ -672,9 +672,9 @@ object store 0 1.87 0
 add store
 object clouds
 add Hnadle
-object cloud1
+object cloud1 1 3 0
 object cloud2
-object cloud3
+object cloud3 2 0 0
 object cloud4
 load help
 frames 1");
@@ -684,7 +684,7 @@ frames 1");
         Run("click help\nframes 150");
         Assert.True(At("text").y < 5);
         Assert.Equal(2.93f, At("text").x);
-        Assert.Equal(new[] { -15f, 10 }, new[] { At("cloud1").y, At("cloud2").y });
+        Assert.Equal(new[] { 1, -15f, 10 }, new[] { At("cloud1").x, At("cloud1").y, At("cloud2").y });
         Assert.Equal(new[] { -10f, 10 }, new[] { At("cloud3").x, At("cloud4").x });
     }
 }
