@@ -19,12 +19,12 @@ public class facebook : UnityEngine.MonoBehaviour
 	/// before each share.
 	/// </summary>
 	[System.NonSerialized]
-	public static string Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey i have scored ", ScoreNew.t), " in T-rex Run 2.Click here to get it on your andoid.");
+	public static string Description="Hey i have scored " + ScoreNew.t + " in T-rex Run 2.Click here to get it on your andoid.";
 	/// <summary>
 	/// The feed dialog URL is assembled from the fields above.
 	/// </summary>
 	[System.NonSerialized]
-	public static string shareUrl=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+	public static string shareUrl="https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" + Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description + "&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 
     public override void Start()
     {
@@ -42,9 +42,9 @@ public class facebook : UnityEngine.MonoBehaviour
         // In the game scenes the share text uses the current score; elsewhere it uses the saved
         // "high" value.
         if(Application.loadedLevelName=="game" || Application.loadedLevelName=="game2"){
-        facebook.Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey i have scored ", ScoreNew.t), " in T-rex Run 2.Click here to get it on your andoid.");
+        facebook.Description="Hey i have scored " + ScoreNew.t + " in T-rex Run 2.Click here to get it on your andoid.";
 		
-		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+		facebook.shareUrl = "https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" + Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description + "&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 
 			// Spaces are encoded as %20 before the URL opens.
 			facebook.shareUrl = facebook.shareUrl.Replace(" ", "%20");
@@ -54,9 +54,9 @@ public class facebook : UnityEngine.MonoBehaviour
 		else
 		{
 			// Outside the game scenes the text uses the saved "high" value.
-			facebook.Description=Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Hey my highscore is ", PlayerPrefs.GetInt("high")), " in T-rex Run 2.Click here to get it on your andoid.");
+			facebook.Description="Hey my highscore is " + PlayerPrefs.GetInt("high") + " in T-rex Run 2.Click here to get it on your andoid.";
 		
-		facebook.shareUrl = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=", Link), "&picture="), ImageLink), "&name="), Name), "&caption="), Caption), "&description="), Description), "&redirect_uri=https%3A%2F%2Fwww.facebook.com");
+		facebook.shareUrl = "https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" + Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description + "&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 
 			facebook.shareUrl = facebook.shareUrl.Replace(" ", "%20");
 			

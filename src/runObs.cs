@@ -48,7 +48,7 @@ public class runObs : UnityEngine.MonoBehaviour
 
                     lives.newgame = 1;
                     ScoreNew.live = 1;
-                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("damage", 1)));
+                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("damage1"));
                     // Freezing time stops the run on the last life instead of reloading the scene.
                     Time.timeScale = 0;
 

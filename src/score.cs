@@ -66,7 +66,7 @@ public class score : UnityEngine.MonoBehaviour
 
     public override void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Score: ", b);
+        ((TextMesh)GetComponent(typeof(TextMesh))).text = "Score: " + b;
 
         try
         {
@@ -112,7 +112,7 @@ public class score : UnityEngine.MonoBehaviour
             if (flag == 0)
             {
                 flag = flag + 1;
-                ((TextMesh)UnityEngine.GameObject.Find("score").GetComponent(typeof(TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition("", score.b);
+                ((TextMesh)UnityEngine.GameObject.Find("score").GetComponent(typeof(TextMesh))).text = "" + score.b;
             }
 
             // Runs only when life drops below zero, and then stops time and marks the crash.
