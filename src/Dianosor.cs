@@ -20,7 +20,7 @@ public class Dianosor : MonoBehaviour
     }
     public virtual void Awake()
     {
-    animator = (Animator)GetComponent("Animator");
+    animator = GetComponent<Animator>();
         // A saved sound setting of 0 mutes this source for the whole object.
         if (sound1.sound == 0)
             audio.volume = 0f;

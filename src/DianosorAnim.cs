@@ -13,7 +13,7 @@ public class DianosorAnim : MonoBehaviour
 	public virtual void Update()
 	{
 		// Animator is fetched again each frame and its speed forced to 3.
-		anim = (Animator)gameObject.GetComponent(typeof(Animator));
+		anim = GetComponent<Animator>();
 		anim.speed = 3;
 	}
 	public virtual void Main()

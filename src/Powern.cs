@@ -23,7 +23,7 @@ public class Powern : MonoBehaviour
             PlayerPrefs.SetInt("power", 1);
             PlayerPrefs.SetInt("first", 1);
         }
-    ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + PlayerPrefs.GetInt("power");
+    GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("power");
         float x = -0.14f;
         Vector3 _position0 = transform.parent.position;
         _position0.x = x;
@@ -38,7 +38,7 @@ public class Powern : MonoBehaviour
         {
             // Stock is spent before power turns on, and power_bar clears it when its bar runs out.
             PlayerPrefs.SetInt("power", PlayerPrefs.GetInt("power") - 1);
-            ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + PlayerPrefs.GetInt("power");
+            GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("power");
             power = 1;
         }
     }

@@ -25,7 +25,7 @@ public class ScoreNew : MonoBehaviour
             score = 0;
         live = 0;
         flag = 0;
-    ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + score;
+    GetComponent<TextMesh>().text = string.Empty + score;
         speed = 0.018f;
     }
     public virtual void Update()
@@ -41,7 +41,7 @@ public class ScoreNew : MonoBehaviour
             // Grows 0.08 per frame, not per second, so the score rate depends on frame rate.
             score += 0.08f;
             t = (int)score;
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + t;
+        GetComponent<TextMesh>().text = string.Empty + t;
             // Speed steps up every 50 points: at t = 120, d = 3 and speed = 0.018 + 0.006 = 0.024.
             d = t / 50 + 1;
             speed = 0.018f + d * 0.002f;

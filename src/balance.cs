@@ -14,7 +14,7 @@ public class balance : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = " " + PlayerPrefs.GetInt("coins") + " ";
+        GetComponent<TextMesh>().text = " " + PlayerPrefs.GetInt("coins") + " ";
     }
     public virtual void Main()
     {

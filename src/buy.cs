@@ -14,10 +14,10 @@ public class buy : MonoBehaviour
         // One script serves two buttons, told apart by object name, and each needs the matching
         // child text.
         if (transform.name == "Buyshield")
-            ((TextMesh)transform.FindChild("shield_remain").transform.gameObject.GetComponent(typeof(TextMesh))).text = "Shield Remain: " + PlayerPrefs.GetInt("shield");
+            transform.FindChild("shield_remain").GetComponent<TextMesh>().text = "Shield Remain: " + PlayerPrefs.GetInt("shield");
         else
             if (transform.name == "Buypower")
-                ((TextMesh)transform.FindChild("power_remain").transform.gameObject.GetComponent(typeof(TextMesh))).text = "Power Remain: " + PlayerPrefs.GetInt("power");
+                transform.FindChild("power_remain").GetComponent<TextMesh>().text = "Power Remain: " + PlayerPrefs.GetInt("power");
     }
     public virtual void OnMouseDown()
     {

@@ -14,10 +14,10 @@ public class buy2 : MonoBehaviour
         // Serves both the magnet and life buttons, which it tells apart by name; the magnet count
         // is stored under "boost".
         if (transform.name == "Buymag")
-            ((TextMesh)transform.FindChild("boost_remain").transform.gameObject.GetComponent(typeof(TextMesh))).text = "Magnet Remain: " + PlayerPrefs.GetInt("boost");
+            transform.FindChild("boost_remain").GetComponent<TextMesh>().text = "Magnet Remain: " + PlayerPrefs.GetInt("boost");
         else
             if (transform.name == "Buylife")
-                ((TextMesh)transform.FindChild("life_remain").transform.gameObject.GetComponent(typeof(TextMesh))).text = "Life Remain: " + PlayerPrefs.GetInt("life");
+                transform.FindChild("life_remain").GetComponent<TextMesh>().text = "Life Remain: " + PlayerPrefs.GetInt("life");
     }
     public virtual void OnMouseDown()
     {

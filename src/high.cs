@@ -16,7 +16,7 @@ public class high : MonoBehaviour
     // Static flag shared by all instances; cleared each Start so a best from an earlier run does
     // not refresh the label.
     a = 0;
-    ((TextMesh) this.GetComponent(typeof(TextMesh))).text = (string.Empty + PlayerPrefs.GetInt("high")) as string;
+    GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("high");
   }
   
   public virtual void Update()
@@ -28,7 +28,7 @@ public class high : MonoBehaviour
     }
     // Refresh only while paused, with ScoreNew.live at 1 and a new best set this run (a == 1), so
     // an unbeaten best never triggers a redraw.
-    if (Time.timeScale == 0 && ScoreNew.live == 1 && a == 1) ((TextMesh) this.GetComponent(typeof(TextMesh))).text = (string.Empty + PlayerPrefs.GetInt("high")) as string;
+    if (Time.timeScale == 0 && ScoreNew.live == 1 && a == 1) GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("high");
   }
   
   public virtual void Main()

@@ -23,7 +23,7 @@ public class magnet : MonoBehaviour
             PlayerPrefs.SetInt("boost", 1);
             PlayerPrefs.SetInt("first3", 1);
         }
-    ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + PlayerPrefs.GetInt("boost");
+    GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("boost");
         float x = 1.42f;
         Vector3 _position0 = transform.parent.position;
         _position0.x = x;
@@ -37,7 +37,7 @@ public class magnet : MonoBehaviour
         if (PlayerPrefs.GetInt("boost") > 0 && power == 0 && Time.timeScale == 1)
         {
             PlayerPrefs.SetInt("boost", PlayerPrefs.GetInt("boost") - 1);
-            ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + PlayerPrefs.GetInt("boost");
+            GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("boost");
             power = 1;
         }
     }

@@ -23,12 +23,10 @@ public class obs : MonoBehaviour
     }
     public virtual void Obs()
     {
-        GameObject obstacle = null;
         i = Random.Range(0, Obstacle.Length);
         // The int Range excludes the max, so spawn heights are 7 to 13.
         pos = Random.Range(7, 14);
-        obstacle = (GameObject)Instantiate(Obstacle[i], new Vector3(transform.position.x, pos, transform.position.z), Quaternion.Euler(new Vector3(0, 0, 90)));
-        Transform coin_incstance = null;
+        Instantiate(Obstacle[i], new Vector3(transform.position.x, pos, transform.position.z), Quaternion.Euler(new Vector3(0, 0, 90)));
         y = transform.position.y + 15;
         int no;
         // Range(1, 6) gives 1 to 5, so a coin column comes one spawn in five, with 5 to 7 coins
@@ -39,7 +37,7 @@ public class obs : MonoBehaviour
             for (j = 1; j <= no; j++)
             {
                 y += 1;
-                coin_incstance = (Transform)Instantiate(coin, new Vector3(0.7f, y, -11.68939f), coin.transform.rotation);
+                Instantiate(coin, new Vector3(0.7f, y, -11.68939f), coin.transform.rotation);
             }
         }
     }

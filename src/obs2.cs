@@ -22,16 +22,14 @@ public class obs2 : MonoBehaviour
 	}
 	public virtual void Obs()
 	{
-		GameObject obstacle = null;
 		i = Random.Range(0, Obstacle.Length);
 		// Only spawners at x <= -2 drop obstacles, but every spawner may place coins.
 		if (!(transform.position.x > -2))
 		{
 			pos = Random.Range(7, 14);
 			print(string.Empty + pos);
-			obstacle = (GameObject)Instantiate(Obstacle[i], new Vector3(transform.position.x, pos, transform.position.z), Quaternion.Euler(new Vector3(0, 0, 90)));
+			Instantiate(Obstacle[i], new Vector3(transform.position.x, pos, transform.position.z), Quaternion.Euler(new Vector3(0, 0, 90)));
 		}
-		Transform coin_incstance = null;
 		y = transform.position.y + 5;
 		int no;
 		// One spawn in three gets a coin column of 5 to 9 coins, starting at y + 6.
@@ -41,7 +39,7 @@ public class obs2 : MonoBehaviour
 			for (j = 1; j <= no; j++)
 			{
 				y += 1;
-				coin_incstance = (Transform)Instantiate(coin, new Vector3(0.7f, y, -11.68939f), coin.transform.rotation);
+				Instantiate(coin, new Vector3(0.7f, y, -11.68939f), coin.transform.rotation);
 			}
 		}
 	}

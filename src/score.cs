@@ -61,12 +61,12 @@ public class score : UnityEngine.MonoBehaviour
             }
         }
 
-        ((TextMesh)UnityEngine.GameObject.Find("score").GetComponent(typeof(TextMesh))).text = " ";
+        UnityEngine.GameObject.Find("score").GetComponent<TextMesh>().text = " ";
     }
 
     public override void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = "Score: " + b;
+        GetComponent<TextMesh>().text = "Score: " + b;
 
         try
         {
@@ -112,7 +112,7 @@ public class score : UnityEngine.MonoBehaviour
             if (flag == 0)
             {
                 flag = flag + 1;
-                ((TextMesh)UnityEngine.GameObject.Find("score").GetComponent(typeof(TextMesh))).text = "" + score.b;
+                UnityEngine.GameObject.Find("score").GetComponent<TextMesh>().text = "" + score.b;
             }
 
             // Runs only when life drops below zero, and then stops time and marks the crash.

@@ -25,7 +25,7 @@ public class shieldn : UnityEngine.MonoBehaviour
             PlayerPrefs.SetInt("first2", 1);
         }
 
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = "" + PlayerPrefs.GetInt("shield");
+        GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt("shield");
 
         {
             // Snaps the parent button to its on-screen x.
@@ -47,7 +47,7 @@ public class shieldn : UnityEngine.MonoBehaviour
         if (PlayerPrefs.GetInt("shield") > 0 && power == 0 && Time.timeScale == 1)
         {
             PlayerPrefs.SetInt("shield", PlayerPrefs.GetInt("shield") - 1);
-            ((TextMesh)GetComponent(typeof(TextMesh))).text = "" + PlayerPrefs.GetInt("shield");
+            GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt("shield");
             // Sets the shared flag that the shield bar acts on.
             power = 1;
         }

@@ -121,16 +121,6 @@ namespace UnityEngine
             get { return GetComponent<Camera>(); }
         }
 
-        public Component GetComponent(Type type)
-        {
-            return gameObject.GetComponent(type);
-        }
-
-        public Component GetComponent(string type)
-        {
-            return gameObject.components.Find(c => c.GetType().Name == type);
-        }
-
         public T GetComponent<T>() where T : Component
         {
             return gameObject.GetComponent<T>();
