@@ -24,9 +24,8 @@ public class Powern : MonoBehaviour
             PlayerPrefs.SetInt("first", 1);
         }
     GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("power");
-        float x = -0.14f;
         Vector3 _position0 = transform.parent.position;
-        _position0.x = x;
+        _position0.x = -0.14f;
         transform.parent.position = _position0;
     }
     public virtual void OnMouseDown()

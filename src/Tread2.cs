@@ -14,9 +14,8 @@ public class Tread2 : UnityEngine.MonoBehaviour
         // At y of 11 or above the strip jumps back 24 units so the scroll repeats.
         if (!(transform.position.y < 11))
         {
-            float wrappedY = transform.position.y + -24f;
             Vector3 wrappedPos = this.transform.position;
-            wrappedPos.y = wrappedY;
+            wrappedPos.y -= 24;
             transform.position = wrappedPos;
         }
 

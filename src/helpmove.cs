@@ -17,9 +17,8 @@ public class helpmove : MonoBehaviour
 			// Below y = -9 it wraps back to y = 9 and loops through the scroll.
 			if (!(transform.position.y > -9))
 			{
-				int y = 9;
 				Vector3 _position0 = transform.position;
-				_position0.y = y;
+				_position0.y = 9;
 				transform.position = _position0;
 			}
 			transform.position = new Vector3(2.93f, Mathf.Lerp(transform.position.y, transform.position.y - 50, 0.025f * Time.deltaTime), -15);

@@ -24,9 +24,8 @@ public class magnet : MonoBehaviour
             PlayerPrefs.SetInt("first3", 1);
         }
     GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("boost");
-        float x = 1.42f;
         Vector3 _position0 = transform.parent.position;
-        _position0.x = x;
+        _position0.x = 1.42f;
         transform.parent.position = _position0;
     }
     public virtual void OnMouseDown()

@@ -39,9 +39,8 @@ public class magnet_bar : MonoBehaviour
             _time0.y = -4.1f;
             GameObject.Find("time").transform.position = _time0;
             // Drains 0.03 units per second; from -4.67 to -5.4 (0.73) takes about 24 s.
-            float _y0 = transform.position.y - 0.03f * Time.deltaTime;
             Vector3 _transform0 = transform.position;
-            _transform0.y = _y0;
+            _transform0.y -= 0.03f * Time.deltaTime;
             transform.position = _transform0;
             if (!(y > -5.4f))
             {

@@ -20,9 +20,8 @@ public class mill : UnityEngine.MonoBehaviour
         // At -11 or below the strip jumps up 30 units so the scroll repeats.
         if (!(transform.position.y > -11))
         {
-            float wrappedY = transform.position.y + 30;
             Vector3 wrappedPos = this.transform.position;
-            wrappedPos.y = wrappedY;
+            wrappedPos.y += 30;
             transform.position = wrappedPos;
         }
         // Speed grows with ScoreNew.speed: 50 × (speed + 0.002) units per second downward.

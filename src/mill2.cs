@@ -17,9 +17,8 @@ public class mill2 : UnityEngine.MonoBehaviour
         if (!(transform.position.y < 11))
         {
 
-            float wrappedY = transform.position.y + -30f;
             Vector3 wrappedPos = this.transform.position;
-            wrappedPos.y = wrappedY;
+            wrappedPos.y -= 30;
             transform.position = wrappedPos;
 
 

@@ -21,15 +21,8 @@ public class pause : UnityEngine.MonoBehaviour
         if (start.e == 1)
         {
             UnityEngine.Vector3 ownPos = this.transform.position;
-            {
-                float shownY = 4.82f;
-
-                Vector3 newPos = ownPos;
-
-                newPos.y = shownY;
-
-                transform.position = newPos;
-            }
+            ownPos.y = 4.82f;
+            transform.position = ownPos;
 
 
         }
@@ -43,12 +36,8 @@ public class pause : UnityEngine.MonoBehaviour
             pause2.pause = 0;
             Time.timeScale = 1;
             UnityEngine.Vector3 ownPos = this.transform.position;
-            {
-                float shownY = 4.82f;
-                Vector3 newPos = ownPos;
-                newPos.y = shownY;
-                transform.position = newPos;
-            }
+            ownPos.y = 4.82f;
+            transform.position = ownPos;
         }
     }
 
@@ -63,13 +52,8 @@ public class pause : UnityEngine.MonoBehaviour
             c = 1;
 
             UnityEngine.Vector3 ownPos = this.transform.position;
-            {
-                int hiddenY = 10;
-                Vector3 newPos = ownPos;
-
-                newPos.y = hiddenY;
-                transform.position = newPos;
-            }
+            ownPos.y = 10;
+            transform.position = ownPos;
         }
     }
 

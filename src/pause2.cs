@@ -17,13 +17,8 @@ public class pause2 : UnityEngine.MonoBehaviour
     {
         pause = 0;
         UnityEngine.Vector3 ownPos = this.transform.position;
-        {
-            int hiddenY = 10;
-            Vector3 newPos = ownPos;
-
-            newPos.y = hiddenY;
-            transform.position = newPos;
-        }
+        ownPos.y = 10;
+        transform.position = ownPos;
 
     }
 
@@ -36,12 +31,8 @@ public class pause2 : UnityEngine.MonoBehaviour
             global::pause.c = 0;
             Time.timeScale = 0;
             UnityEngine.Vector3 ownPos = this.transform.position;
-            {
-                float shownY = 4.82f;
-                Vector3 newPos = ownPos;
-                newPos.y = shownY;
-                transform.position = newPos;
-            }
+            ownPos.y = 4.82f;
+            transform.position = ownPos;
         }
     }
 
@@ -56,13 +47,8 @@ public class pause2 : UnityEngine.MonoBehaviour
             pause = 1;
 
             UnityEngine.Vector3 ownPos = this.transform.position;
-            {
-                int hiddenY = 10;
-                Vector3 newPos = ownPos;
-
-                newPos.y = hiddenY;
-                transform.position = newPos;
-            }
+            ownPos.y = 10;
+            transform.position = ownPos;
         }
     }
 

@@ -39,9 +39,8 @@ public class power_bar : MonoBehaviour
             GameObject.Find("time3").transform.position = _time0;
             // Drains 0.02 units per second; from -4.67 to -5.4 takes about 36.5 s, 1.5 times the
             // magnet's time.
-            float _y0 = transform.position.y - 0.02f * Time.deltaTime;
             Vector3 _transform0 = transform.position;
-            _transform0.y = _y0;
+            _transform0.y -= 0.02f * Time.deltaTime;
             transform.position = _transform0;
             if (!(y > -5.4f))
             {

@@ -63,9 +63,8 @@ public class runObs : UnityEngine.MonoBehaviour
                 }
 
                 // Puts the player back at its ground height after the hit.
-                float playerY = -1.772107f;
                 Vector3 playerPos = GameObject.Find("player").transform.position;
-                playerPos.y = playerY;
+                playerPos.y = -1.772107f;
                 GameObject.Find("player").transform.position = playerPos;
 
                 audio.Play();

@@ -10,24 +10,14 @@ public class shield_bar : UnityEngine.MonoBehaviour
     public override void Start()
     {
         UnityEngine.Vector3 ownPos = this.transform.position;
-        {
-            int hiddenX = 10;
-            Vector3 newPos = ownPos;
-            newPos.x = hiddenX;
-            transform.position = newPos;
-        }
-        {
-            int barX = 10;
-            UnityEngine.Vector3 barPos = UnityEngine.GameObject.Find("bar4").transform.position;
-            barPos.x = barX;
-            UnityEngine.GameObject.Find("bar4").transform.position = barPos;
-        }
-        {
-            int timeY = -8;
-            Vector3 timePos = GameObject.Find("time2").transform.position;
-            timePos.y = timeY;
-            GameObject.Find("time2").transform.position = timePos;
-        }
+        ownPos.x = 10;
+        transform.position = ownPos;
+        UnityEngine.Vector3 barPos = UnityEngine.GameObject.Find("bar4").transform.position;
+        barPos.x = 10;
+        UnityEngine.GameObject.Find("bar4").transform.position = barPos;
+        Vector3 timePos = GameObject.Find("time2").transform.position;
+        timePos.y = -8;
+        GameObject.Find("time2").transform.position = timePos;
     }
 
     public override void Update()
@@ -41,66 +31,39 @@ public class shield_bar : UnityEngine.MonoBehaviour
             y = transform.position.y;
 
             UnityEngine.Vector3 ownPos = this.transform.position;
+            ownPos.x = -1.43f;
+            transform.position = ownPos;
+            UnityEngine.Vector3 barPos = UnityEngine.GameObject.Find("bar4").transform.position;
+            barPos.x = -1.43f;
+            UnityEngine.GameObject.Find("bar4").transform.position = barPos;
+            Vector3 timePos = GameObject.Find("time2").transform.position;
+            timePos.y = -4.1f;
+            GameObject.Find("time2").transform.position = timePos;
+
+            // Going from the reset height of -4.67 to the limit of -5.4 takes 0.73 / 0.04,
+            // about 18 seconds of game time.
+            Vector3 loweredPos = this.transform.position;
+            loweredPos.y -= 0.04f * Time.deltaTime;
+            this.transform.position = loweredPos;
+
+            // When the timer runs out, the shield switches off and the bar is reset to its
+            // start height and moved off screen for the next use.
+            if (!(y > -5.4f))
             {
-                float shownX = -1.43f;
-                Vector3 newPos = ownPos;
-                newPos.x = shownX;
-                transform.position = newPos;
-            }
-            {
-                float barX = -1.43f;
-                UnityEngine.Vector3 barPos = UnityEngine.GameObject.Find("bar4").transform.position;
-                barPos.x = barX;
+
+                shieldn.power = 0;
+                ownPos = this.transform.position;
+                ownPos.x = 10;
+                transform.position = ownPos;
+                ownPos = this.transform.position;
+                ownPos.y = -4.67f;
+                transform.position = ownPos;
+                barPos = UnityEngine.GameObject.Find("bar4").transform.position;
+                barPos.x = 10;
                 UnityEngine.GameObject.Find("bar4").transform.position = barPos;
-            }
-            {
-                float timeY = -4.1f;
-                Vector3 timePos = GameObject.Find("time2").transform.position;
-                timePos.y = timeY;
+                timePos = GameObject.Find("time2").transform.position;
+                timePos.y = -8;
                 GameObject.Find("time2").transform.position = timePos;
-            }
-
-            {
-                // Going from the reset height of -4.67 to the limit of -5.4 takes 0.73 / 0.04,
-                // about 18 seconds of game time.
-                float loweredY = this.transform.position.y - 0.04f * Time.deltaTime;
-                Vector3 loweredPos = this.transform.position;
-                loweredPos.y = loweredY;
-                this.transform.position = loweredPos;
-
-                // When the timer runs out, the shield switches off and the bar is reset to its
-                // start height and moved off screen for the next use.
-                if (!(y > -5.4f))
-                {
-
-                    shieldn.power = 0;
-                    UnityEngine.Vector3 endPos = this.transform.position;
-                    {
-                        int hiddenX = 10;
-                        Vector3 newPos = endPos;
-                        newPos.x = hiddenX;
-                        transform.position = newPos;
-                    }
-                    UnityEngine.Vector3 resetPos = this.transform.position;
-                    {
-                        float startY = -4.67f;
-                        Vector3 newPos = resetPos;
-                        newPos.y = startY;
-                        transform.position = newPos;
-                    }
-                    {
-                        int barX = 10;
-                        UnityEngine.Vector3 barPos = UnityEngine.GameObject.Find("bar4").transform.position;
-                        barPos.x = barX;
-                        UnityEngine.GameObject.Find("bar4").transform.position = barPos;
-                    }
-                    {
-                        int timeY = -8;
-                        Vector3 timePos = GameObject.Find("time2").transform.position;
-                        timePos.y = timeY;
-                        GameObject.Find("time2").transform.position = timePos;
-                    }
-                }
             }
         }
     }

@@ -27,13 +27,10 @@ public class shieldn : UnityEngine.MonoBehaviour
 
         GetComponent<TextMesh>().text = "" + PlayerPrefs.GetInt("shield");
 
-        {
-            // Snaps the parent button to its on-screen x.
-            float parentX = -1.61f;
-            Vector3 parentPos = transform.parent.position;
-            parentPos.x = parentX;
-            transform.parent.position = parentPos;
-        }
+        // Snaps the parent button to its on-screen x.
+        Vector3 parentPos = transform.parent.position;
+        parentPos.x = -1.61f;
+        transform.parent.position = parentPos;
 
 
     }

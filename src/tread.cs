@@ -10,11 +10,9 @@ public class tread : MonoBehaviour {
 	public void Update () {
 		// At or below -11, jump up 24 units so the track loops.
 		if(transform.position.y <= -11){
-			var loc = transform.position.y+24;
-			
-			var rand = transform.position;
-			rand.y = loc;
-			transform.position = rand;
+			var wrappedPos = transform.position;
+			wrappedPos.y += 24;
+			transform.position = wrappedPos;
 		}
 		// Lerp toward y-50 at t=(speed+0.2)*deltaTime moves down 50*t per frame, e.g. speed 1 at
 		// 60fps drops 1 unit.
