@@ -15,11 +15,11 @@ public class facebook : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static string Caption=" ";
 	/// <summary>
-	/// Built once, from ScoreNew.t as it was when the class first loaded; OnMouseDown rebuilds it
+	/// Built once, from ScoreNew.points as it was when the class first loaded; OnMouseDown rebuilds it
 	/// before each share.
 	/// </summary>
 	[System.NonSerialized]
-	public static string Description="Hey i have scored " + ScoreNew.t + " in T-rex Run 2.Click here to get it on your andoid.";
+	public static string Description="Hey i have scored " + ScoreNew.points + " in T-rex Run 2.Click here to get it on your andoid.";
 	/// <summary>
 	/// The feed dialog URL is assembled from the fields above.
 	/// </summary>
@@ -42,7 +42,7 @@ public class facebook : UnityEngine.MonoBehaviour
         // In the game scenes the share text uses the current score; elsewhere it uses the saved
         // "high" value.
         if(Application.loadedLevelName=="game" || Application.loadedLevelName=="game2"){
-        facebook.Description="Hey i have scored " + ScoreNew.t + " in T-rex Run 2.Click here to get it on your andoid.";
+        facebook.Description="Hey i have scored " + ScoreNew.points + " in T-rex Run 2.Click here to get it on your andoid.";
 		
 		facebook.shareUrl = "https://www.facebook.com/dialog/feed?_path=feed&app_id=YOUR_FACEBOOK_APP_ID&link=" + Link + "&picture=" + ImageLink + "&name=" + Name + "&caption=" + Caption + "&description=" + Description + "&redirect_uri=https%3A%2F%2Fwww.facebook.com";
 

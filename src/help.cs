@@ -4,7 +4,7 @@ using UnityEngine;
 public class help : MonoBehaviour
 {
     [System.NonSerialized]
-    public static int i;
+    public static int pressed;
     public int flag;
     public help()
     {
@@ -15,7 +15,7 @@ public class help : MonoBehaviour
     public virtual void Start()
     {
         flag = 0;
-        i = 0;
+        pressed = 0;
     }
     public virtual void Update()
     {
@@ -30,7 +30,7 @@ public class help : MonoBehaviour
     {
         iTween.PunchScale(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f));
         // Sets the shared flag that starts helpmove.
-        i = 1;
+        pressed = 1;
     }
     public virtual void Main()
     {

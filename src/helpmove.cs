@@ -12,7 +12,7 @@ public class helpmove : MonoBehaviour
 	public virtual void Update()
 	{
 		// Stays still until the help button is pressed.
-		if (help.i == 1)
+		if (help.pressed == 1)
 		{
 			// Below y = -9 it wraps back to y = 9 and loops through the scroll.
 			if (!(transform.position.y > -9))

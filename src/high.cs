@@ -5,7 +5,7 @@ using System;
 public class high : MonoBehaviour
 {
   [NonSerialized]
-  public static int a;
+  public static int newbest;
   
   public high()
   {
@@ -15,20 +15,20 @@ public class high : MonoBehaviour
   {
     // Static flag shared by all instances; cleared each Start so a best from an earlier run does
     // not refresh the label.
-    a = 0;
+    newbest = 0;
     GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("high");
   }
   
   public virtual void Update()
   {
-    if (PlayerPrefs.GetInt("high") < ScoreNew.t) 
+    if (PlayerPrefs.GetInt("high") < ScoreNew.points) 
     {
-      a = 1;
-      PlayerPrefs.SetInt("high", ScoreNew.t);
+      newbest = 1;
+      PlayerPrefs.SetInt("high", ScoreNew.points);
     }
-    // Refresh only while paused, with ScoreNew.live at 1 and a new best set this run (a == 1), so
-    // an unbeaten best never triggers a redraw.
-    if (Time.timeScale == 0 && ScoreNew.live == 1 && a == 1) GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("high");
+    // Refresh only while paused, with ScoreNew.dead at 1 and a new best set this run
+    // (newbest == 1), so an unbeaten best never triggers a redraw.
+    if (Time.timeScale == 0 && ScoreNew.dead == 1 && newbest == 1) GetComponent<TextMesh>().text = string.Empty + PlayerPrefs.GetInt("high");
   }
   
   public virtual void Main()

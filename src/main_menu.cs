@@ -3,12 +3,12 @@ using UnityEngine;
 public class main_menu : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static int i=0;
+	public static int pressed=0;
 
     public override void Start()
     {
         // Cleared on start; play reads it each frame to force time back to normal speed.
-        i = 0;
+        pressed = 0;
 
         iTween.PunchScale(gameObject, iTween.Hash("x", 0.1f, "y", 0.1f, "time", 1, "easeType", "easeInOutBack", "LoopType", "loop", "delay", 1));
 
@@ -16,7 +16,7 @@ public class main_menu : UnityEngine.MonoBehaviour
 
     public override void OnMouseDown()
     {
-        i = 1;
+        pressed = 1;
         Application.LoadLevel("menu");
         // Time scale is global and carries into the menu, which needs it running.
         Time.timeScale = 1;

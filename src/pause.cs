@@ -3,22 +3,22 @@ using UnityEngine;
 public class pause : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static int c=0;
+	public static int request=0;
 
     static pause()
     {
-        c = 0;
+        request = 0;
     }
 
     /// <summary>
-    /// c is cleared on each scene start; while start.e is 1 the button is placed at its on-screen
-    /// height.
+    /// request is cleared on each scene start; while start.pressed is 1 the button is placed at its
+    /// on-screen height.
     /// </summary>
     public override void Start()
     {
-        c = 0;
+        request = 0;
 
-        if (start.e == 1)
+        if (start.pressed == 1)
         {
             UnityEngine.Vector3 ownPos = this.transform.position;
             ownPos.y = 4.82f;
@@ -31,9 +31,9 @@ public class pause : UnityEngine.MonoBehaviour
     public override void Update()
     {
         // A resume request from pause2 is taken once: time runs again and the button comes back.
-        if (pause2.pause == 1)
+        if (pause2.resume == 1)
         {
-            pause2.pause = 0;
+            pause2.resume = 0;
             Time.timeScale = 1;
             UnityEngine.Vector3 ownPos = this.transform.position;
             ownPos.y = 4.82f;
@@ -43,13 +43,13 @@ public class pause : UnityEngine.MonoBehaviour
 
     public override void OnMouseDown()
     {
-        // Pausing is only possible while time runs; c tells other scripts a pause was asked for,
-        // and the button is hidden.
+        // Pausing is only possible while time runs; request tells other scripts a pause was asked
+        // for, and the button is hidden.
         if (Input.GetMouseButtonDown(0) && Time.timeScale == 1)
         {
 
 
-            c = 1;
+            request = 1;
 
             UnityEngine.Vector3 ownPos = this.transform.position;
             ownPos.y = 10;

@@ -3,19 +3,20 @@ using UnityEngine;
 public class pause2 : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static int pause=1;
+	public static int resume=1;
 
     /// <summary>
-    /// Both the static constructor and Start reset pause to 0, so the initializer of 1 never lasts.
+    /// Both the static constructor and Start reset resume to 0, so the initializer of 1 never
+    /// lasts.
     /// </summary>
     static pause2()
     {
-        pause = 0;
+        resume = 0;
     }
 
     public override void Start()
     {
-        pause = 0;
+        resume = 0;
         UnityEngine.Vector3 ownPos = this.transform.position;
         ownPos.y = 10;
         transform.position = ownPos;
@@ -26,9 +27,9 @@ public class pause2 : UnityEngine.MonoBehaviour
     {
         // A pause request from pause is taken once: time stops and this button comes on screen at
         // the pause button's height.
-        if (global::pause.c == 1)
+        if (pause.request == 1)
         {
-            global::pause.c = 0;
+            pause.request = 0;
             Time.timeScale = 0;
             UnityEngine.Vector3 ownPos = this.transform.position;
             ownPos.y = 4.82f;
@@ -38,13 +39,13 @@ public class pause2 : UnityEngine.MonoBehaviour
 
     public override void OnMouseDown()
     {
-        // Resuming needs time stopped and the run not over; ScoreNew.live is 1 after the last
+        // Resuming needs time stopped and the run not over; ScoreNew.dead is 1 after the last
         // life.
-        if (Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.live != 1)
+        if (Input.GetMouseButtonDown(0) && Time.timeScale == 0 && ScoreNew.dead != 1)
         {
 
 
-            pause = 1;
+            resume = 1;
 
             UnityEngine.Vector3 ownPos = this.transform.position;
             ownPos.y = 10;

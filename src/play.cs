@@ -13,7 +13,7 @@ public class play : UnityEngine.MonoBehaviour
     public override void Update()
     {
         // After the menu button, time is forced back to normal speed every frame.
-        if (main_menu.i == 1)
+        if (main_menu.pressed == 1)
             Time.timeScale = 1;
 
         // Two settled heights are allowed; the flag stops a second loop being started.

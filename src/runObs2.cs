@@ -45,7 +45,7 @@ public class runObs2 : UnityEngine.MonoBehaviour
                     PlayerPrefs.SetInt("finish", PlayerPrefs.GetInt("finish") + 1);
 
                     lives.newgame = 1;
-                    ScoreNew.live = 1;
+                    ScoreNew.dead = 1;
                     UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("damage1"));
                     // Freezing time stops the run on the last life instead of reloading the scene.
                     Time.timeScale = 0;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class score : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
-	public static int b=0;
+	public static int points=0;
 	[System.NonSerialized]
 	public static int crush=0;
 	[System.NonSerialized]
@@ -15,7 +15,7 @@ public class score : UnityEngine.MonoBehaviour
 
     public override void Start()
     {
-        b = 0;
+        points = 0;
         update = 0;
         crush = 0;
         flag = 0;
@@ -66,7 +66,7 @@ public class score : UnityEngine.MonoBehaviour
 
     public override void Update()
     {
-        GetComponent<TextMesh>().text = "Score: " + b;
+        GetComponent<TextMesh>().text = "Score: " + points;
 
         try
         {
@@ -104,7 +104,7 @@ public class score : UnityEngine.MonoBehaviour
             if (update == 0)
             {
                 update = update + 1;
-                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + score.b);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + score.points);
             }
 
 
@@ -112,7 +112,7 @@ public class score : UnityEngine.MonoBehaviour
             if (flag == 0)
             {
                 flag = flag + 1;
-                UnityEngine.GameObject.Find("score").GetComponent<TextMesh>().text = "" + score.b;
+                UnityEngine.GameObject.Find("score").GetComponent<TextMesh>().text = "" + score.points;
             }
 
             // Runs only when life drops below zero, and then stops time and marks the crash.

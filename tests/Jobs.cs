@@ -226,7 +226,7 @@ object share
 add facebook
 set high 77
 load game");
-        ScoreNew.t = 42;
+        ScoreNew.points = 42;
         Run("click share\nload menu\nclick share");
         string[] urls = printed.Where(line => line.StartsWith("URL opened: ")).Select(line => line.Substring(12)).ToArray();
         Assert.Equal(2, urls.Length);
